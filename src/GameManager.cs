@@ -5,7 +5,7 @@ public partial class GameManager : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        
+        this.getPlayer.start();
     }
 
     // controle the move of the player

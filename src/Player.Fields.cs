@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public partial class Player
+{
+    public GameObject gameManager;
+    public int posX;
+    public int posY;
+    public Vector3 targetPosition;
+}
