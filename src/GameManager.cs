@@ -28,6 +28,10 @@ public partial class GameManager : MonoBehaviour
         // slide barely started.
         if (Input.GetKeyUp(KeyCode.W))
         {
+            if (Input.anyKey)
+            {
+                this.getPlayer.targetPosition = new Vector3(this.getPlayer.posX,this.getPlayer.posY + 1);
+            }
             this.getPlayer.resetPostion();
         }
         
@@ -43,6 +47,10 @@ public partial class GameManager : MonoBehaviour
         }
         if (Input.GetKeyUp(KeyCode.S))
         {
+            if (Input.anyKey)
+            {
+                this.getPlayer.targetPosition = new Vector3(this.getPlayer.posX,this.getPlayer.posY - 1);
+            }
             this.getPlayer.resetPostion();
         }
 
@@ -58,6 +66,10 @@ public partial class GameManager : MonoBehaviour
         }
         if (Input.GetKeyUp(KeyCode.A))
         {
+            if (Input.anyKey)
+            {
+                this.getPlayer.targetPosition = new Vector3(this.getPlayer.posX - 1,this.getPlayer.posY);
+            }
             this.getPlayer.resetPostion();
         }
 
@@ -68,13 +80,17 @@ public partial class GameManager : MonoBehaviour
         }
         if (Input.GetKey(KeyCode.D))
         {
-            // Keys are checked in fixed order W, S, A, D; with two held, the later one sets the
-            // target used at release.
+            // Keys are checked in fixed order W, S, A, D; with two released together, the later
+            // one sets the target used at release.
             this.getPlayer.targetPosition = new Vector3(this.getPlayer.posX + 1,this.getPlayer.posY);
             this.getPlayer.moveWay();
         }
         if (Input.GetKeyUp(KeyCode.D))
         {
+            if (Input.anyKey)
+            {
+                this.getPlayer.targetPosition = new Vector3(this.getPlayer.posX + 1,this.getPlayer.posY);
+            }
             this.getPlayer.resetPostion();
         }
         

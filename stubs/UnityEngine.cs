@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the members that the scripts and the start call; the host sets the keys each frame.
+// Stand-in for the Unity engine: the members that the scripts and the start call.
 namespace UnityEngine
 {
     public class MonoBehaviour
@@ -65,6 +65,8 @@ namespace UnityEngine
             last = held;
             held = [.. keys];
         }
+
+        public static bool anyKey => held.Count > 0;
 
         public static bool GetKey(KeyCode key)
         {

@@ -59,11 +59,15 @@ public class MoveTests
     }
 
     [Fact]
-    public void KeyDownSnapsBackAndTheLaterKeySetsTheLanding()
+    public void TwoKeysHeldTogether()
     {
         this.Frame(KeyCode.W);
         Assert.Equal(new Vector3(0.1f, 0), this.Frame(KeyCode.W, KeyCode.D));
         this.Frame();
         this.AssertOn(1, 0);
+        this.Frame(KeyCode.W, KeyCode.D);
+        this.Frame(KeyCode.D);
+        this.Frame();
+        this.AssertOn(2, 1);
     }
 }
